@@ -43,7 +43,7 @@ namespace APL64CpcSquareRoot
         {
             bool res = false;
             (this.SquareRoot, res, this.ErrMsg) = this.rootClass.SquareRootCalculation(this.DoubleInput);
-            if (!res)
+            if (res)
             {
                 (this.CubeRoot, res, this.ErrMsg) = rootClass.CubeRootCalculation(this.DoubleInput);
             }
