@@ -24,6 +24,8 @@ public class AzureFunctionsTests
             + "\"attributed_conversions\":4,\"value_per_impression\":0.01,\"roas\":3.5}",
             Run(functions.RunGetInput, "?base_price=10&product_size=M&product_is_premium=true&" + Rates));
         Assert.Contains("\"product_is_premium\":false", Run(functions.RunGetInput, "?" + Rates));
+        Assert.Contains("\"product_is_premium\":false,\"click_probability\":0,",
+            Run(functions.RunGetInput, "?product_is_premium=yes&click_probability=x"));
     }
 
     [Fact]

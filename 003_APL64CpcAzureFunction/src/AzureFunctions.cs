@@ -1,7 +1,8 @@
 /*
  * Two anonymous HTTP functions share this class but no state. GetInput reads nine named
  * query-string values and returns them as a JSON object, turning the flag into a bool and the
- * rates into float or double. CalculateResult returns whatever Nalogic.APL64Cpc produces.
+ * rates into float or double, an absent or malformed one into false or 0. CalculateResult
+ * returns whatever Nalogic.APL64Cpc produces.
  */
 using System.Globalization;
 using Microsoft.AspNetCore.Http;
@@ -32,13 +33,13 @@ public class AzureFunctions
         {
             base_price = base_price,
             product_size = product_size,
-            product_is_premium = (product_is_premium != null) ? bool.Parse(product_is_premium): false,
-            click_probability = float.Parse(click_probability, CultureInfo.InvariantCulture),
-            customer_retention_rate = float.Parse(customer_retention_rate, CultureInfo.InvariantCulture),
-            touch_value = float.Parse(touch_value, CultureInfo.InvariantCulture),
-            attributed_conversions = float.Parse(attributed_conversions, CultureInfo.InvariantCulture),
-            value_per_impression = double.Parse(value_per_impression, CultureInfo.InvariantCulture),
-            roas = double.Parse(roas, CultureInfo.InvariantCulture)
+            product_is_premium = bool.TryParse(product_is_premium, out var premium) && premium,
+            click_probability = float.TryParse(click_probability, CultureInfo.InvariantCulture, out var click) ? click : 0,
+            customer_retention_rate = float.TryParse(customer_retention_rate, CultureInfo.InvariantCulture, out var retention) ? retention : 0,
+            touch_value = float.TryParse(touch_value, CultureInfo.InvariantCulture, out var touch) ? touch : 0,
+            attributed_conversions = float.TryParse(attributed_conversions, CultureInfo.InvariantCulture, out var conversions) ? conversions : 0,
+            value_per_impression = double.TryParse(value_per_impression, CultureInfo.InvariantCulture, out var perImpression) ? perImpression : 0,
+            roas = double.TryParse(roas, CultureInfo.InvariantCulture, out var roasValue) ? roasValue : 0
         });
     }
 
